@@ -9,12 +9,7 @@ public class ButtonScripts:MonoBehaviour
 	{
 		try
 		{
-		// tween is only looked up in Level1. Elsewhere it stays null, the next line throws, and
-		// the empty catch swallows it.
-		if(Application.loadedLevelName=="Level1")
-		{
    	   tween = GameObject .FindGameObjectWithTag ("wGamePause").GetComponent<TweenPosition >();
-		}
 		tween.enabled =false ;
 		}
 		catch

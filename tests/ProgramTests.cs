@@ -6,6 +6,7 @@ using Xunit;
 public class ProgramTests {
 	[Theory]
 	[InlineData("GamePause GameResume", "Level1 time 0 pause 1 crashed 0 gui True kmh 0 body 0\nLevel1 time 1 pause 0 crashed 0 gui True kmh 10 body -0.1")]
+	[InlineData("LevelNext GamePause", "Level2 time 0 pause 1 crashed 0 gui True kmh 0 body 0")]
 	[InlineData("GamePause LevelRetry grass", "Level1 time 1 pause 0 crashed 0 gui True kmh 10 body -0.1")]
 	[InlineData("LevelNext LevelNext", "Level2 time 1 pause 0 crashed 0 gui False kmh 10 body -0.1\nLevel Select time 1 pause 0 crashed 0 gui False kmh 10 body -0.1")]
 	[InlineData("GamePause MainMenu", "Level Select time 1 pause 1 crashed 0 gui False kmh 10 body -0.1")]
