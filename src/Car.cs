@@ -73,8 +73,8 @@ public  class Car :MonoBehaviour
 		// rest of the scene.
 		if(clear==true||crashed==true||outOfTime==true)
 		{
-			base.GetComponent<MobileCarController>().throttle = 0 ; 
-			base.GetComponent<MobileCarController>().brake = 1 ;
+			GetComponent<MobileCarController>().throttle = 0 ; 
+			GetComponent<MobileCarController>().brake = 1 ;
 		}
 	}
 
